@@ -99,9 +99,8 @@ namespace IODataLibrary
 
         private void InitPlayerNameList(string fileMat)
         {
-            // Only "\r\n" separates names, so a file with bare "\n" line endings gives one long
-            // name. Blank lines are dropped.
-            string[] rArry = fileMat.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            // "\r\n" or a bare "\n" separates names. Blank lines are dropped.
+            string[] rArry = fileMat.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
             m_PlayerName = rArry;
         }
 

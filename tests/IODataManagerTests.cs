@@ -44,6 +44,15 @@ namespace IODataLibrary.Tests
         }
 
         [Fact]
+        public void NameFileWithLfEndingsGivesOneName()
+        {
+            File.WriteAllText(Path.Combine(m_Root, "LfNames.txt"), "Ann\nBen\n");
+            m_Manager.Init("IOData/LfNames", "IOData/RankType");
+            string result = m_Manager.GetDefaultNameTypeData(RankBroadcastType.FailureType, 42);
+            Assert.Contains(result, new string[] { Fill(RankBroadcastType.FailureType, "Ann", 42), Fill(RankBroadcastType.FailureType, "Ben", 42) });
+        }
+
+        [Fact]
         public void MissingNameFileGivesFalseAndAnEmptyName()
         {
             Assert.False(m_Manager.Init("IOData/NoNames", "IOData/RankType"));
