@@ -130,22 +130,22 @@ namespace IODataLibrary
         private bool LoadResource(string nameFilePath, string ioRankTypeRootPaths, ref string playerNames, ref string[] regexs)
         {
             bool rBool = true;
-            TextAsset namePath = Resources.Load<TextAsset>(nameFilePath);
-            TextAsset[] typePaths = Resources.LoadAll<TextAsset>(ioRankTypeRootPaths);
+            TextAsset nameAsset = Resources.Load<TextAsset>(nameFilePath);
+            TextAsset[] typeAssets = Resources.LoadAll<TextAsset>(ioRankTypeRootPaths);
 
             // A missing name file gives false, but loading still goes on. The templates are kept
             // and the name text stays empty.
-            if (namePath == null || typePaths == null) { rBool = false; }
+            if (nameAsset == null || typeAssets == null) { rBool = false; }
 
-            string[] ppp = new string[typePaths.Length];
+            string[] ppp = new string[typeAssets.Length];
             TextAsset path = null;
-            for (int i = 0; i < typePaths.Length; i++)
+            for (int i = 0; i < typeAssets.Length; i++)
             {
-                path = typePaths[i];
+                path = typeAssets[i];
                 ppp[i] = path.text;
             }
 
-            if (namePath != null) playerNames = namePath.text;
+            if (nameAsset != null) playerNames = nameAsset.text;
             regexs = ppp;
 
             return rBool;
