@@ -137,16 +137,14 @@ namespace IODataLibrary
             // and the name text stays empty.
             if (nameAsset == null || typeAssets == null) { rBool = false; }
 
-            string[] ppp = new string[typeAssets.Length];
-            TextAsset path = null;
+            string[] typeTexts = new string[typeAssets.Length];
             for (int i = 0; i < typeAssets.Length; i++)
             {
-                path = typeAssets[i];
-                ppp[i] = path.text;
+                typeTexts[i] = typeAssets[i].text;
             }
 
             if (nameAsset != null) playerNames = nameAsset.text;
-            regexs = ppp;
+            regexs = typeTexts;
 
             return rBool;
         }
